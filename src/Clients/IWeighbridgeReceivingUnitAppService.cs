@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Weighbridge.Clients;
+
+public interface IWeighbridgeReceivingUnitAppService : ICrudAppService<WeighbridgeReceivingUnitDto, Guid,
+    PagedAndSortedResultRequestDto, CreateUpdateWeighbridgeReceivingUnitDto>
+{
+    Task<ListResultDto<WeighbridgeReceivingUnitDto>> GetAllListAsync();
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Weighbridge.Localization;
+
+public class WeighbridgeResource
+{
+}
