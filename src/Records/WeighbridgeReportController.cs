@@ -76,6 +76,6 @@ public class WeighbridgeReportController : WeighbridgeController, IWeighbridgeRe
         );
         // The file name carries the local server time to the second, e.g. a title followed by
         // _20240101083015.xlsx.
-        return File(bytes, "application/vnd.ms-excel", $"{title}_{DateTime.Now:yyyyMMddHHmmss}.xlsx");
+        return File(bytes, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", $"{title}_{DateTime.Now:yyyyMMddHHmmss}.xlsx");
     }
 }
